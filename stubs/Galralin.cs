@@ -1,4 +1,4 @@
-// Stand-in for the Galralin framework, written for this module: only the members the module calls.
+// Stand-in for the Galralin framework, written for this module: only the members the module and its host call.
 using System.Reflection;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 using Microsoft.Extensions.DependencyInjection;
