@@ -10,8 +10,8 @@ namespace Ixtetor.Galralin.AspNetCore.Mvc.UI.VirtualKeyboard.Tests
         {
             var page = await factory.CreateClient().GetStringAsync("/");
 
-            Assert.Contains("<input class=\"virtual-keyboard-input\"></input><div class=\"simple-keyboard virtual-keyboard-default\"></div>", page);
-            Assert.Contains("<input class=\"amount virtual-keyboard-input virtual-keyboard-numpad\"></input><div class=\"simple-keyboard virtual-keyboard-numpad\"></div>", page);
+            Assert.Contains("<input class=\"virtual-keyboard-input\"><div class=\"simple-keyboard virtual-keyboard-default\"></div>", page);
+            Assert.Contains("<input class=\"amount virtual-keyboard-input virtual-keyboard-numpad\"><div class=\"simple-keyboard virtual-keyboard-numpad\"></div>", page);
         }
 
         [Fact]

@@ -21,8 +21,8 @@ namespace Ixtetor.Galralin.AspNetCore.Mvc.UI.VirtualKeyboard.TagHelpers
 
         protected virtual void NormalizeTagMode(TagHelperContext context, TagHelperOutput output)
         {
-            // Renders the input with a separate end tag instead of self-closing it.
-            output.TagMode = TagMode.StartTagAndEndTag;
+            // Renders the void input with its start tag alone, with no end tag.
+            output.TagMode = TagMode.StartTagOnly;
         }
 
         protected virtual void AddClasses(TagHelperContext context, TagHelperOutput output)
